@@ -1,0 +1,10 @@
+// Stand-in for the Unity engine: the keys the game reads.
+namespace UnityEngine
+{
+	public enum KeyCode
+	{
+		Space,
+		UpArrow,
+		DownArrow,
+	}
+}

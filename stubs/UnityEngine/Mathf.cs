@@ -1,0 +1,11 @@
+// Stand-in for the Unity engine: float maths.
+using System;
+
+namespace UnityEngine
+{
+	public static class Mathf
+	{
+		public static float Abs(float f) { return Math.Abs(f); }
+		public static int Min(int a, int b) { return Math.Min(a, b); }
+	}
+}
