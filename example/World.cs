@@ -38,12 +38,12 @@ public static partial class Scenes
 		Character ch = (Character)Make("Character", null, 1, 1).AddComponent(T(t[1]));
 		GameObject c = ch.gameObject;
 		c.AddComponent<Renderer>().size = c.AddComponent<CharacterController>().size = new Vector3(1, 2, 1);
-		Anim(c, Loop("Run"), Loop("Jump"), Loop("Fall"), Loop("Dash"), Once("Crash"), Loop("Fly"), Once("AirTrick", 5), Once("AirTrick2", 5));
-		ch.CrashSmoke = Smoke(null);
+		Anim(c, Loop("Run"), Loop("Jump"), Loop("Fall"), Loop("Dash"), Loop("Crash"), Loop("Fly"), Once("AirTrick", 5), Once("AirTrick2", 5));
+		ch.CrashSmoke = Smoke("CrashSmoke", null);
 		if (ch is RunningCharacter r)
 		{
-			r.JumpSmoke = Smoke(null);
-			r.LandSmoke = Smoke(null);
+			r.JumpSmoke = Smoke("JumpSmoke", null);
+			r.LandSmoke = Smoke("LandSmoke", null);
 			r.footPosition = Make("Foot", c, 0, -1);
 		}
 
@@ -185,7 +185,7 @@ public static partial class Scenes
 		if (c is HieloCae h)
 			h.downLimit = -3;
 		if (c is PunchingHand ph)
-			ph.smoke = Smoke(g).gameObject;
+			ph.smoke = Smoke("PunchSmoke", g).gameObject;
 		for (i = 0; i < 3; i++)
 		{
 			GameObject d = Hide(Make("Debris", g));
@@ -228,7 +228,7 @@ public static partial class Scenes
 		return b;
 	}
 
-	static tk2dSpriteAnimator Smoke(GameObject p) => Anim(Make("Smoke", p), Once("Smoke"));
+	static tk2dSpriteAnimator Smoke(string n, GameObject p) => Anim(Make(n, p), Once("Smoke"));
 
 	static Type T(string n) => typeof(DestructibleObject).Assembly.GetType(n);
 

@@ -16,6 +16,7 @@ public class ObstacleTests : GameTest
 		Assert.True(Printed("sound: CrashWoddenBox"));
 		Assert.True(Printed("Debris shown"));
 		Assert.True(Printed("HealthBar plays Health4"));
+		Assert.True(Printed("CrashSmoke plays Smoke"));
 		c.powerup = 100;
 		Play("key Space");
 		MoveBefore("Barrel", 2);

@@ -35,7 +35,8 @@ public class RunTests : GameTest
 		Assert.Equal(1, c.transform.position.y, 2);
 		Assert.True(Printed("sound: Jump"));
 		Assert.True(Printed("Character plays Jump"));
-		Assert.True(screen.ToString().Split("Smoke plays Smoke").Length > 4);
+		Assert.True(Printed("JumpSmoke plays Smoke"));
+		Assert.True(Printed("LandSmoke plays Smoke"));
 	}
 
 	[Fact]

@@ -9,18 +9,10 @@ namespace UnityEngine
 		public bool loop;
 		public bool mute;
 
-		public bool isPlaying { get; private set; }
-
 		public void Play()
 		{
-			isPlaying = true;
 			if (!mute)
 				Console.WriteLine("music: " + clip.name);
-		}
-
-		public void Stop()
-		{
-			isPlaying = false;
 		}
 
 		public void PlayOneShot(AudioClip sound)

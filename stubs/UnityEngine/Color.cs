@@ -3,10 +3,6 @@ namespace UnityEngine
 {
 	public struct Color
 	{
-		public float r;
-		public float g;
-		public float b;
-
-		public static Color white { get { return new Color { r = 1, g = 1, b = 1 }; } }
+		public static Color white { get { return new Color(); } }
 	}
 }

@@ -9,7 +9,7 @@ namespace UnityEngine
 		internal readonly List<Transform> children = new List<Transform>();
 
 		public Vector3 localPosition;
-		public Quaternion localRotation = Quaternion.identity;
+		public Quaternion localRotation;
 
 		/// <summary>
 		/// Setting the parent keeps the world position.
