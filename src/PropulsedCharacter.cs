@@ -21,7 +21,7 @@ public class PropulsedCharacter : Character
 		if (GameManager.currentGameState == GameManager.GameState.PreGameMenu)
 			return;
 
-		CharacterController contoller = GetComponent<CharacterController>();
+		CharacterController controller = GetComponent<CharacterController>();
 
 
 		//If button down, start dash
@@ -37,7 +37,7 @@ public class PropulsedCharacter : Character
 			AudioManager.instance.ReproduceSound(GameSounds.Dash);
 		}
 
-		if (contoller.isGrounded)
+		if (controller.isGrounded)
 			vSpeed = 0;
 
 		//If you actually want to fly high
@@ -86,9 +86,9 @@ public class PropulsedCharacter : Character
 
 		//Apply speed
 		if (isDashing == true)
-			contoller.Move(new Vector3(hSpeed * 1.5f, vSpeed, 0) * Time.deltaTime);
+			controller.Move(new Vector3(hSpeed * 1.5f, vSpeed, 0) * Time.deltaTime);
 		else
-			contoller.Move(new Vector3(hSpeed, vSpeed, 0) * Time.deltaTime);
+			controller.Move(new Vector3(hSpeed, vSpeed, 0) * Time.deltaTime);
 
 		// A swipe counts for one frame only, so it is cleared after it has been read.
 		currentSwipe = SwipeDirection.NONE;

@@ -32,14 +32,14 @@ public class RunningCharacter : Character
 		if (GameManager.currentGameState == GameManager.GameState.PreGameMenu)
 			return;
 
-		CharacterController contoller = GetComponent<CharacterController>();
+		CharacterController controller = GetComponent<CharacterController>();
 
 		//If you're grounded and you weren't grounded before, instanciate some landing particles
-		if (isGrounded == false && contoller.isGrounded == true)
+		if (isGrounded == false && controller.isGrounded == true)
 			CreateLandParticle();
 		// Keep the previous frame's value until the landing check above has used it; storing it
 		// first would mean landing smoke never plays.
-		isGrounded = contoller.isGrounded;
+		isGrounded = controller.isGrounded;
 
 		//If button down, start dash
 		if (Input.GetKeyDown(KeyCode.Space) && isDashing == false && powerup == 100)
@@ -137,7 +137,7 @@ public class RunningCharacter : Character
 
 		// The swipe is cleared before moving so each swipe acts in one frame only.
 		currentSwipe = SwipeDirection.NONE;
-		contoller.Move(new Vector3(groundSpeed, airSpeed, 0) * Time.deltaTime);
+		controller.Move(new Vector3(groundSpeed, airSpeed, 0) * Time.deltaTime);
 
 		//Enforce a 0 on the z axis
 		if (transform.position.z != 0)
