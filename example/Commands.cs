@@ -12,17 +12,17 @@ public static class Commands
 	/// </summary>
 	public static void Run(string line)
 	{
-		string[] a = line.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
-		if (a.Length == 0)
+		string[] words = line.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+		if (words.Length == 0)
 			return;
-		string n = a.Length > 1 ? a[1].Trim() : "";
-		bool held = a[0] == "hold";
-		switch (a[0])
+		string target = words.Length > 1 ? words[1].Trim() : "";
+		bool held = words[0] == "hold";
+		switch (words[0])
 		{
 			case "click":
-				GameObject go = GameObject.Find(n);
+				GameObject go = GameObject.Find(target);
 				if (go == null)
-					Console.WriteLine("no " + n);
+					Console.WriteLine("no " + target);
 				else
 				{
 					go.SendMessage("OnMouseDown");
@@ -30,37 +30,37 @@ public static class Commands
 				}
 				Engine.Tick();
 				return;
-			case "key" when Enum.TryParse(n, true, out KeyCode k):
-				Input.SetKey(k, true);
+			case "key" when Enum.TryParse(target, true, out KeyCode key):
+				Input.SetKey(key, true);
 				Engine.Tick();
-				Input.SetKey(k, false);
+				Input.SetKey(key, false);
 				return;
 			case "hold":
 			case "release":
-				if (n == "mouse")
+				if (target == "mouse")
 					Input.SetMouseButton(0, held);
-				else if (Enum.TryParse(n, true, out KeyCode h))
-					Input.SetKey(h, held);
+				else if (Enum.TryParse(target, true, out KeyCode heldKey))
+					Input.SetKey(heldKey, held);
 				else
 					break;
 				Engine.Tick();
 				return;
-			case "swipe" when Swipe(n) is Vector3 m:
+			case "swipe" when Swipe(target) is Vector3 move:
 				Input.mousePosition = new Vector3(400, 300, 0);
 				Input.SetMouseButton(0, true);
 				Engine.Tick();
-				Input.mousePosition += m;
+				Input.mousePosition += move;
 				Input.SetMouseButton(0, false);
 				Engine.Tick();
 				return;
-			case "wait" when float.TryParse(n, NumberStyles.Float, CultureInfo.InvariantCulture, out float s):
-				Engine.Run(s);
+			case "wait" when float.TryParse(target, NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds):
+				Engine.Run(seconds);
 				return;
 		}
 		Console.WriteLine("unknown: " + line);
 	}
 
-	static Vector3? Swipe(string d) => d switch
+	static Vector3? Swipe(string direction) => direction switch
 	{
 		"left" => new Vector3(-100, 0, 0),
 		"right" => new Vector3(100, 0, 0),

@@ -33,9 +33,9 @@ public static partial class Scenes
 	/// </summary>
 	static void World(string row)
 	{
-		string[] t = row.Split(' ');
-		bool fly = t[1] == "PropulsedCharacter";
-		Character ch = (Character)Make("Character", null, 1, 1).AddComponent(T(t[1]));
+		string[] words = row.Split(' ');
+		bool fly = words[1] == "PropulsedCharacter";
+		Character ch = (Character)Make("Character", null, 1, 1).AddComponent(ScriptType(words[1]));
 		GameObject c = ch.gameObject;
 		c.AddComponent<Renderer>().size = c.AddComponent<CharacterController>().size = new Vector3(1, 2, 1);
 		Anim(c, Loop("Run"), Loop("Jump"), Loop("Fall"), Loop("Dash"), Loop("Crash"), Loop("Fly"), Once("AirTrick", 5), Once("AirTrick2", 5));
@@ -50,9 +50,9 @@ public static partial class Scenes
 		GameObject cam = Make("Main Camera");
 		cam.tag = "MainCamera";
 		cam.transform.position = new Vector3(6, 1, -10);
-		Camera k = cam.AddComponent<Camera>();
-		k.orthographicSize = 5;
-		k.aspect = 16f / 9;
+		Camera camera = cam.AddComponent<Camera>();
+		camera.orthographicSize = 5;
+		camera.aspect = 16f / 9;
 		CameraMovement m = cam.AddComponent<CameraMovement>();
 		m.player = c;
 		m.leftBoundary = Make("LeftBoundary", null, -2, 0);
@@ -74,8 +74,8 @@ public static partial class Scenes
 		}
 		ScrollableItems s = Add<ScrollableItems>("Ground");
 		(s.leftItem, s.midItem, s.rightItem) = (p[0], p[1], p[2]);
-		for (int i = 2; i < t.Length; i += 4)
-			Put(t[i], p[int.Parse(t[i + 1])], F(t[i + 2]), F(t[i + 3]));
+		for (int i = 2; i < words.Length; i += 4)
+			Put(words[i], p[int.Parse(words[i + 1])], Number(words[i + 2]), Number(words[i + 3]));
 
 		Waterfall w = Add<Waterfall>("Waterfall", p[0], -3, 2);
 		w.botPart = Make("Bot", w.gameObject);
@@ -126,13 +126,13 @@ public static partial class Scenes
 	/// </summary>
 	static void Put(string n, GameObject p, float x, float y)
 	{
-		if (T(n).IsSubclassOf(typeof(DestructibleObject)))
+		if (ScriptType(n).IsSubclassOf(typeof(DestructibleObject)))
 		{
 			Obstacle(n, p, x, y);
 			return;
 		}
 		GameObject g = Make(n, p, x, y);
-		switch (g.AddComponent(T(n)))
+		switch (g.AddComponent(ScriptType(n)))
 		{
 			case OneSidedPlatform:
 				g.tag = n;
@@ -177,7 +177,7 @@ public static partial class Scenes
 		GameObject g = Make(n, p, x, y);
 		g.tag = "Destructible";
 		Box(g, 1, 1, true);
-		Component c = g.AddComponent(T(n));
+		Component c = g.AddComponent(ScriptType(n));
 		int i = Array.IndexOf(Idle, n);
 		tk2dSpriteAnimator a = Anim(g, new tk2dSpriteAnimationClip(i < 0 ? n : Idle[i + 1], 6, 12, true, c is PunchingHand ? new[] { 3 } : new int[0]), Once("Explosion"));
 		if (c is CarnivorePlant)
@@ -230,7 +230,7 @@ public static partial class Scenes
 
 	static tk2dSpriteAnimator Smoke(string n, GameObject p) => Anim(Make(n, p), Once("Smoke"));
 
-	static Type T(string n) => typeof(DestructibleObject).Assembly.GetType(n);
+	static Type ScriptType(string n) => typeof(DestructibleObject).Assembly.GetType(n);
 
-	static float F(string s) => float.Parse(s, CultureInfo.InvariantCulture);
+	static float Number(string s) => float.Parse(s, CultureInfo.InvariantCulture);
 }
