@@ -50,8 +50,8 @@ namespace UnityEngine
 			Component component = (Component)Activator.CreateInstance(type);
 			component.gameObject = this;
 			components.Add(component);
-			if (wasActive && component is MonoBehaviour)
-				Wake((MonoBehaviour)component);
+			if (wasActive && component is MonoBehaviour behaviour)
+				Wake(behaviour);
 			return component;
 		}
 
